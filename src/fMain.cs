@@ -456,7 +456,7 @@ namespace JalraVan
                 foreach (DirectoryInfo info2 in directories)
                 {
                     int num;
-                    string item = info2.ToString();
+                    string item = info2.Name;
                     bool flag = int.TryParse(item, out num);
                     // Only 8-character all-digit names are taken as snapshots. Any other folder is
                     // ignored.

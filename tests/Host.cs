@@ -16,7 +16,7 @@ using Xunit;
 namespace JalraVan.Tests
 {
     /// <summary>
-    /// テスト用の起動環境：一時フォルダに置いた exe として起動引数を与え（ini もそこに置かれる）、
+    /// テスト用の起動環境（Mono 用）：一時フォルダに置いた exe として起動引数を与え（ini もそこに置かれる）、
     /// 表示されたメッセージボックスを記録して Answer で答える。
     /// </summary>
     internal sealed class Host : IDisposable

@@ -282,11 +282,11 @@ namespace JalraVan
           this.chkClass1_2_11, this.chkClass1_2_12, this.chkClass1_2_13, this.chkClass1_2_14
          }, new CheckBox[] { this.chkClass1_3_01, this.chkClass1_3_02 }
      };
-            bool flag2 = false;
             for (int i = 0; i < boxArray.Length; i++)
             {
                 if (boxArray[i].Checked)
                 {
+                    bool flag2 = false;
                     for (int j = 0; j < chkClass2List[i].Length; j++)
                     {
                         if (chkClass2List[i][j].Checked)

@@ -84,6 +84,11 @@ namespace JalraVan.Tests
                 Host.Field<CheckBox>(main, "chkClass1_1_01").Checked = false;
                 Host.Field<CheckBox>(main, "chkClass1_2").Checked = true;
                 Host.Click(main, "btnComp_Click");
+                Assert.Equal(0, tabs.SelectedIndex);
+                //前の種別に分類のチェックがあっても、分類のない後の種別で止まる
+                Host.Field<CheckBox>(main, "chkClass1_1_01").Checked = true;
+                Host.Field<CheckBox>(main, "chkClass1_2_01").Checked = false;
+                Host.Click(main, "btnComp_Click");
 
                 Assert.Equal(new[]
                 {
@@ -93,8 +98,9 @@ namespace JalraVan.Tests
                     "比較対象１と比較対象２は別々の日付を選択してください！",
                     "種別を１つ以上チェックしてください！",
                     "種別を１つ以上チェックしてください！",
+                    "種別を１つ以上チェックしてください！",
                 }, host.Messages);
-                Assert.Equal(0, tabs.SelectedIndex);
+                Assert.Equal(1, tabs.SelectedIndex);
                 Assert.False(File.Exists(Path.Combine(host.Hist, "result.html")));
             }
         }

@@ -117,15 +117,11 @@ namespace JalraVan
                     }
 
                     // Index 0..2 matches the tab pages and the rows of chkClass2List.
-                    CheckBox[] boxArray = new CheckBox[3];
-                    boxArray[0] = this.chkClass1_1;
-                    boxArray[1] = this.chkClass1_2;
-                    boxArray[2] = this.chkClass1_3;
-                    CheckBox[] boxArray2 = boxArray;
-                    bool[] flagArray = new bool[boxArray2.Length];
-                    for (i = 0; i < boxArray2.Length; i++)
+                    CheckBox[] chkClass1List = new CheckBox[] { this.chkClass1_1, this.chkClass1_2, this.chkClass1_3 };
+                    bool[] flagArray = new bool[chkClass1List.Length];
+                    for (i = 0; i < chkClass1List.Length; i++)
                     {
-                        flagArray[i] = boxArray2[i].Checked;
+                        flagArray[i] = chkClass1List[i].Checked;
                     }
 
                     CheckBox[][] chkClass2List = new CheckBox[][] { 
@@ -141,14 +137,14 @@ namespace JalraVan
                     // Row lengths 14, 14 and 2 must match the rows of chkClass2List, or the inner
                     // loop indexes past a row.
                     bool[][] flagArray2 = new bool[][] { new bool[14], new bool[14], new bool[2] };
-                    for (i = 0; i < boxArray2.Length; i++)
+                    for (i = 0; i < chkClass1List.Length; i++)
                     {
                         for (int j = 0; j < flagArray2[i].Length; j++)
                         {
                             bool flag = false;
                             // A subcategory counts only while its parent category is also checked.
                             // Subcategories left checked on an unchecked tab are sent as false.
-                            if (boxArray2[i].Checked && chkClass2List[i][j].Checked)
+                            if (chkClass1List[i].Checked && chkClass2List[i][j].Checked)
                             {
                                 flag = true;
                             }
@@ -251,13 +247,9 @@ namespace JalraVan
                 this.lboxHistDir2.Focus();
                 return false;
             }
-            CheckBox[] boxArray = new CheckBox[3];
-            boxArray[0] = this.chkClass1_1;
-            boxArray[1] = this.chkClass1_2;
-            boxArray[2] = this.chkClass1_3;
-            CheckBox[] boxArray2 = boxArray;
+            CheckBox[] chkClass1List = new CheckBox[] { this.chkClass1_1, this.chkClass1_2, this.chkClass1_3 };
             bool flag = false;
-            foreach (CheckBox box in boxArray2)
+            foreach (CheckBox box in chkClass1List)
             {
                 if (box.Checked)
                 {
@@ -282,9 +274,9 @@ namespace JalraVan
           this.chkClass1_2_11, this.chkClass1_2_12, this.chkClass1_2_13, this.chkClass1_2_14
          }, new CheckBox[] { this.chkClass1_3_01, this.chkClass1_3_02 }
      };
-            for (int i = 0; i < boxArray.Length; i++)
+            for (int i = 0; i < chkClass1List.Length; i++)
             {
-                if (boxArray[i].Checked)
+                if (chkClass1List[i].Checked)
                 {
                     bool flag2 = false;
                     for (int j = 0; j < chkClass2List[i].Length; j++)
@@ -316,28 +308,24 @@ namespace JalraVan
         private void chkClass1_x_CheckStateChanged(object sender, EventArgs e)
         {
             CheckBox box = (CheckBox)sender;
-            CheckBox[] boxArray = new CheckBox[3];
-            boxArray[0] = this.chkClass1_1;
-            boxArray[1] = this.chkClass1_2;
-            boxArray[2] = this.chkClass1_3;
-            CheckBox[] boxArray2 = boxArray;
+            CheckBox[] chkClass1List = new CheckBox[] { this.chkClass1_1, this.chkClass1_2, this.chkClass1_3 };
             int selectedIndex = -1;
-            for (int i = 0; i < boxArray2.Length; i++)
+            for (int i = 0; i < chkClass1List.Length; i++)
             {
                 // Tab icon 1 marks a checked category and icon 0 an unchecked one, as keyed in
                 // imgListClass1.
-                this.tabClass1.TabPages[i].ImageIndex = boxArray2[i].Checked ? 1 : 0;
+                this.tabClass1.TabPages[i].ImageIndex = chkClass1List[i].Checked ? 1 : 0;
                 // When a box is checked, its own tab becomes current. When it is unchecked, the
                 // first category still checked becomes current. If none is checked, the index
                 // stays -1.
                 if (box.Checked)
                 {
-                    if (boxArray2[i].Name == box.Name)
+                    if (chkClass1List[i].Name == box.Name)
                     {
                         selectedIndex = i;
                     }
                 }
-                else if ((selectedIndex == -1) && boxArray2[i].Checked)
+                else if ((selectedIndex == -1) && chkClass1List[i].Checked)
                 {
                     selectedIndex = i;
                 }
@@ -347,7 +335,7 @@ namespace JalraVan
             this.tabClass1.SelectedIndex = selectedIndex;
             if (box.Checked)
             {
-                CheckBox[][] boxArray3 = new CheckBox[][] { 
+                CheckBox[][] chkClass2List = new CheckBox[][] { 
           new CheckBox[] {
             this.chkClass1_1_01, this.chkClass1_1_02, this.chkClass1_1_03, this.chkClass1_1_04, this.chkClass1_1_05, this.chkClass1_1_06, this.chkClass1_1_07, this.chkClass1_1_08, this.chkClass1_1_09, this.chkClass1_1_10, 
             this.chkClass1_1_11, this.chkClass1_1_12, this.chkClass1_1_13, this.chkClass1_1_14
@@ -358,7 +346,7 @@ namespace JalraVan
        };
                 // A newly checked category always gets its first subcategory checked, so it starts
                 // with at least one.
-                boxArray3[selectedIndex][0].Checked = true;
+                chkClass2List[selectedIndex][0].Checked = true;
             }
         }
         protected override void Dispose(bool disposing)
@@ -1020,12 +1008,8 @@ namespace JalraVan
         {
             if (e.TabPageIndex >= 0)
             {
-                CheckBox[] boxArray = new CheckBox[3];
-                boxArray[0] = this.chkClass1_1;
-                boxArray[1] = this.chkClass1_2;
-                boxArray[2] = this.chkClass1_3;
-                CheckBox[] boxArray2 = boxArray;
-                if (!boxArray2[e.TabPageIndex].Checked)
+                CheckBox[] chkClass1List = new CheckBox[] { this.chkClass1_1, this.chkClass1_2, this.chkClass1_3 };
+                if (!chkClass1List[e.TabPageIndex].Checked)
                 {
                     e.Cancel = true;
                 }

@@ -104,24 +104,24 @@ namespace JalraVan
                 if (MessageBox.Show("更新内容を比較しますか？", "更新内容比較の確認", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.No)
                 {
                     int i;
-                    string directory = this.mHistDirList[this.lboxHistDir1.SelectedIndex];
-                    string str2 = this.mHistDirList[this.lboxHistDir2.SelectedIndex];
+                    string compDir1 = this.mHistDirList[this.lboxHistDir1.SelectedIndex];
+                    string compDir2 = this.mHistDirList[this.lboxHistDir2.SelectedIndex];
                     // Folder names are fixed-width yyyyMMdd digits, so ordinal string order is
                     // date order. For example, "20090110" sorts before "20090201". The swap puts
-                    // the older snapshot in directory whatever order the user picked them in.
-                    if (directory.CompareTo(str2) > 0)
+                    // the older snapshot in compDir1 whatever order the user picked them in.
+                    if (compDir1.CompareTo(compDir2) > 0)
                     {
-                        string str3 = directory;
-                        directory = str2;
-                        str2 = str3;
+                        string tempDir = compDir1;
+                        compDir1 = compDir2;
+                        compDir2 = tempDir;
                     }
 
                     // Index 0..2 matches the tab pages and the rows of chkClass2List.
                     CheckBox[] chkClass1List = new CheckBox[] { this.chkClass1_1, this.chkClass1_2, this.chkClass1_3 };
-                    bool[] flagArray = new bool[chkClass1List.Length];
+                    bool[] class1Enabled = new bool[chkClass1List.Length];
                     for (i = 0; i < chkClass1List.Length; i++)
                     {
-                        flagArray[i] = chkClass1List[i].Checked;
+                        class1Enabled[i] = chkClass1List[i].Checked;
                     }
 
                     CheckBox[][] chkClass2List = new CheckBox[][] { 
@@ -136,24 +136,18 @@ namespace JalraVan
 
                     // Row lengths 14, 14 and 2 must match the rows of chkClass2List, or the inner
                     // loop indexes past a row.
-                    bool[][] flagArray2 = new bool[][] { new bool[14], new bool[14], new bool[2] };
+                    bool[][] class2Enabled = new bool[][] { new bool[14], new bool[14], new bool[2] };
                     for (i = 0; i < chkClass1List.Length; i++)
                     {
-                        for (int j = 0; j < flagArray2[i].Length; j++)
+                        for (int j = 0; j < class2Enabled[i].Length; j++)
                         {
-                            bool flag = false;
                             // A subcategory counts only while its parent category is also checked.
                             // Subcategories left checked on an unchecked tab are sent as false.
-                            if (chkClass1List[i].Checked && chkClass2List[i][j].Checked)
-                            {
-                                flag = true;
-                            }
-
-                            flagArray2[i][j] = flag;
+                            class2Enabled[i][j] = chkClass1List[i].Checked && chkClass2List[i][j].Checked;
                         }
                     }
 
-                    fComp comp = new fComp(this.mHistPath, directory, str2, this.mBrowserPath, flagArray, flagArray2);
+                    fComp comp = new fComp(this.mHistPath, compDir1, compDir2, this.mBrowserPath, class1Enabled, class2Enabled);
                     comp.ShowDialog();
                 }
             }

@@ -183,8 +183,8 @@ namespace JalraVan
         private void btnResult_Click(object sender, EventArgs e)
         {
             // The result is looked for in the history root, not inside a snapshot folder.
-            string str = this.mHistPath + Path.DirectorySeparatorChar + "result.html";
-            if (!File.Exists(str))
+            string htmlFile = this.mHistPath + Path.DirectorySeparatorChar + RESULT_FILE;
+            if (!File.Exists(htmlFile))
             {
                 MessageBox.Show("前回の比較結果が見つかりません！", "比較結果のチェック", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
@@ -194,11 +194,11 @@ namespace JalraVan
                 // browser set, the path is quoted so spaces in it survive as one argument.
                 if (this.mBrowserPath != "")
                 {
-                    Process.Start(this.mBrowserPath, "\"" + str + "\"");
+                    Process.Start(this.mBrowserPath, "\"" + htmlFile + "\"");
                 }
                 else
                 {
-                    Process.Start(str);
+                    Process.Start(htmlFile);
                 }
             }
         }

@@ -209,53 +209,53 @@ namespace JalraVan
         /// </summary>
         private bool CheckCompSel()
         {
-            string str = "比較対象のチェック";
+            string caption = "比較対象のチェック";
             if (this.lboxHistDir1.Items.Count < 2)
             {
                 string text = "比較するためには比較対象の情報が２つ以上必要です！";
-                MessageBox.Show(text, str, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(text, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return false;
             }
-            int selectedIndex = this.lboxHistDir1.SelectedIndex;
+            int selectedIndex1 = this.lboxHistDir1.SelectedIndex;
             // SelectedIndex is -1 when nothing is selected.
-            if (selectedIndex == -1)
+            if (selectedIndex1 == -1)
             {
                 string text = "比較対象１を選択してください！";
-                MessageBox.Show(text, str, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(text, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 this.lboxHistDir1.Focus();
                 return false;
             }
-            int num2 = this.lboxHistDir2.SelectedIndex;
-            if (num2 == -1)
+            int selectedIndex2 = this.lboxHistDir2.SelectedIndex;
+            if (selectedIndex2 == -1)
             {
                 string text = "比較対象２を選択してください！";
-                MessageBox.Show(text, str, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(text, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 this.lboxHistDir2.Focus();
                 return false;
             }
             // The list boxes hold the same items, so equal indexes mean the same date.
-            if (selectedIndex == num2)
+            if (selectedIndex1 == selectedIndex2)
             {
                 string text = "比較対象１と比較対象２は別々の日付を選択してください！";
-                MessageBox.Show(text, str, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(text, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 this.lboxHistDir2.Focus();
                 return false;
             }
             CheckBox[] chkClass1List = new CheckBox[] { this.chkClass1_1, this.chkClass1_2, this.chkClass1_3 };
-            bool flag = false;
+            bool class1Checked = false;
             foreach (CheckBox box in chkClass1List)
             {
                 if (box.Checked)
                 {
-                    flag = true;
+                    class1Checked = true;
                     break;
                 }
             }
-            if (!flag)
+            if (!class1Checked)
             {
                 string text = "種別を１つ以上チェックしてください！";
-                str = "種別の選択チェック";
-                MessageBox.Show(text, str, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                caption = "種別の選択チェック";
+                MessageBox.Show(text, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 this.chkClass1_1.Focus();
                 return false;
             }
@@ -272,20 +272,20 @@ namespace JalraVan
             {
                 if (chkClass1List[i].Checked)
                 {
-                    bool flag2 = false;
+                    bool class2Checked = false;
                     for (int j = 0; j < chkClass2List[i].Length; j++)
                     {
                         if (chkClass2List[i][j].Checked)
                         {
-                            flag2 = true;
+                            class2Checked = true;
                             break;
                         }
                     }
-                    if (!flag2)
+                    if (!class2Checked)
                     {
                         string text = "種別を１つ以上チェックしてください！";
-                        str = "種別の選択チェック";
-                        MessageBox.Show(text, str, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        caption = "種別の選択チェック";
+                        MessageBox.Show(text, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         // Switches to the tab of the category that has no subcategory checked.
                         this.tabClass1.SelectedIndex = i;
                         this.tabClass1.SelectedTab.Focus();

@@ -431,33 +431,33 @@ namespace JalraVan
             this.lboxHistDir1.Items.Clear();
             this.lboxHistDir2.Items.Clear();
             this.mHistDirList.Clear();
-            DirectoryInfo info = new DirectoryInfo(this.mHistPath);
-            DirectoryInfo[] directories = info.GetDirectories();
+            DirectoryInfo histDir = new DirectoryInfo(this.mHistPath);
+            DirectoryInfo[] directories = histDir.GetDirectories();
             if (directories.Length != 0)
             {
-                foreach (DirectoryInfo info2 in directories)
+                foreach (DirectoryInfo dir in directories)
                 {
-                    int num;
-                    string item = info2.Name;
-                    bool flag = int.TryParse(item, out num);
+                    int number;
+                    string dirName = dir.Name;
+                    bool isNumber = int.TryParse(dirName, out number);
                     // Only 8-character all-digit names are taken as snapshots. Any other folder is
                     // ignored.
-                    if (item.Length == 8)
+                    if (dirName.Length == 8)
                     {
-                        if (flag)
+                        if (isNumber)
                         {
-                            this.mHistDirList.Add(item);
+                            this.mHistDirList.Add(dirName);
                         }
                         continue;
                     }
                 }
                 this.mHistDirList.Sort();
-                foreach (string str2 in this.mHistDirList)
+                foreach (string histDirName in this.mHistDirList)
                 {
                     // For example, "20090215" is shown as 2009年02月15日.
-                    string str3 = str2.Substring(0, 4) + "年" + str2.Substring(4, 2) + "月" + str2.Substring(6, 2) + "日";
-                    this.lboxHistDir1.Items.Add(str3);
-                    this.lboxHistDir2.Items.Add(str3);
+                    string displayDate = histDirName.Substring(0, 4) + "年" + histDirName.Substring(4, 2) + "月" + histDirName.Substring(6, 2) + "日";
+                    this.lboxHistDir1.Items.Add(displayDate);
+                    this.lboxHistDir2.Items.Add(displayDate);
                 }
                 if (this.mHistDirList.Count > 0)
                 {

@@ -196,7 +196,7 @@ namespace JalraVan
                             }
                         }
                         //比較処理完了（プログレスバー3/4相当）
-                        progComp.Value = ((int)((double)progComp.Maximum * 0.75));
+                        progComp.Value = (int)(progComp.Maximum * 0.75);
 
                         //HTMLファイルを出力
                         string html_file = mHistPath + Path.DirectorySeparatorChar + RESULT_FILE;
